@@ -34,9 +34,8 @@ namespace VelraRia
         protected bool IsTouchScreenDevice()
         {
             int WacomDeviceconut = System.Windows.Input.Tablet.TabletDevices.Count;
-            // Returns true only when two or more tablet devices are reported; a single device
-            // gives false.
-            return WacomDeviceconut > 1;
+            // Returns true when at least one tablet device is reported.
+            return WacomDeviceconut > 0;
         }
 
         // 外部モニタが接続されているか調べる

@@ -37,7 +37,7 @@ namespace VelraRia
         {
             InitializeComponent();
 
-            KeyPress += textPassword_KeyPress;
+            textPassword.KeyPress += textPassword_KeyPress;
             textPassword.TextChanged += textPassword_TextChanged;
 
             // Starts as empty rather than null. Later assignments come from Text, so these values
@@ -216,12 +216,13 @@ namespace VelraRia
                     textPassword.Focus();
                     return;
                 }
-                // Enter only stores Password and leaves the form open. This length check uses the
+                // Enter stores Password and closes the form, as OK does. This length check uses the
                 // untrimmed text, unlike buttonOK_Click.
                 Password = textPassword.Text.Trim();
 
                 // ビープ音を出さなくする
                 e.Handled = true;
+                Close();
             }
         }
         #endregion
