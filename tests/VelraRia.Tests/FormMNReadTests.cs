@@ -65,8 +65,7 @@ namespace VelraRia.Tests
                 {
                     entered = true;
                     padBounds = pad.Bounds;
-                    foreach (char digit in pins[shown.Count])
-                        FormPasswordTests.Find<CustomButton>(pad, "Button" + digit).PerformClick();
+                    FormPasswordTests.Type(pad, pins[shown.Count]);
                     FormPasswordTests.Find<CustomButton>(pad, "buttonOK").PerformClick();
                 }
                 else if (done)

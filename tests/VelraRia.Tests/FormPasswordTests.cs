@@ -19,7 +19,7 @@ namespace VelraRia.Tests
         }
 
         // 数字ボタンを押す
-        private static void Type(FormPassword form, string digits)
+        internal static void Type(FormPassword form, string digits)
         {
             foreach (char digit in digits)
                 Find<CustomButton>(form, "Button" + digit).PerformClick();
