@@ -16,6 +16,7 @@ namespace VelraRia
             FormMNRead frm = new FormMNRead();
             // ShowDialog blocks the caller until FormMNRead closes.
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         /// <summary>
