@@ -33,9 +33,9 @@ namespace VelraRia
         // タッチパネルが接続されているか調べる
         protected bool IsTouchScreenDevice()
         {
-            int WacomDeviceconut = System.Windows.Input.Tablet.TabletDevices.Count;
+            int wacomDeviceCount = System.Windows.Input.Tablet.TabletDevices.Count;
             // Returns true when at least one tablet device is reported.
-            return WacomDeviceconut > 0;
+            return wacomDeviceCount > 0;
         }
 
         // 外部モニタが接続されているか調べる
