@@ -96,7 +96,7 @@ namespace VelraRia
 
         #endregion
 
-        #region デザイナになかった
+        #region イベント処理
 
         // フォームロード時
         private void FormPassword_Load(object sender, EventArgs e)
